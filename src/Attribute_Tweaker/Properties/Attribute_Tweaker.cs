@@ -139,9 +139,8 @@ namespace Attribute_Fixer {
 
             SB_countText.Text = "Total files and folder count : ";
             SB_count.Visible = true;
-            // Ends with the text equal to the total. When the total is zero the loop does not run
-            // and the previous text remains.
-            for (i = 1; i <= file_count; i++) {
+            // Ends with the text equal to the total, zero included.
+            for (i = 0; i <= file_count; i++) {
                 SB_count.Text = "";
                 SB_count.Text = i.ToString();
             }
@@ -190,7 +189,7 @@ namespace Attribute_Fixer {
             // Starts from the last dialog path, then takes the text box value instead.
             String path_loc = path;
             // Used as the explorer argument once attrib succeeds.
-            path_loc = "\"" + tb_location.Text.ToString();
+            path_loc = "\"" + tb_location.Text.ToString() + "\"";
             // Wraps the folder in quotes with a wildcard for attrib, so "C:\Data" becomes
             // "C:\Data\*.*" with the quotes included. This overwrites the dialog path stored in
             // the field, so the next Apply rebuilds it from the text box.

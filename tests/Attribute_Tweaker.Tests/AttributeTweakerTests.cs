@@ -203,6 +203,20 @@ namespace Attribute_Tweaker.Tests {
         }
 
         [Fact]
+        public void Apply_Ends_WhenAttribReportsMoreThanAPipeHolds() {
+            // attrib reports each system item that a hidden change leaves alone: here about 100 KB.
+            var folder = NewFolder("system", new[] { "sub/" }.Concat(Enumerable.Range(0, 1000).Select(i => "sub/" + i)).ToArray());
+            Shell("find '" + folder + "' -mindepth 1 -exec setfattr -n user.system {} +");
+            Browse(folder);
+            Click(Get<CheckBox>("cb_HT"));
+            // Should Apply wait for ever, attrib is stopped after a minute and no success is shown.
+            using (var watchdog = Process.Start("/bin/sh", "-c \"sleep 60; pkill -f '[a]ttrib.exe [+]h'\"")) {
+                Assert.Equal(new[] { "Success: Attributes tweaked sucessfully. Click 'OK' to open directory." }, Answering(Get<Button>("btn_Fix")));
+                watchdog.Kill();
+            }
+        }
+
+        [Fact]
         public void Apply_Refuses_WithoutAPathOrABox() {
             var apply = Get<Button>("btn_Fix");
             Click(Get<CheckBox>("cb_HT"));

@@ -134,8 +134,7 @@ namespace Attribute_Fixer {
             // Counts every file and every subfolder below the selected folder, not the folder
             // itself. For example, 10 files and 3 subfolders give 13. This count sets the progress
             // maximum.
-            file_count = dir_info.GetFiles("*.*", SearchOption.AllDirectories).Length;
-            file_count += dir_info.GetDirectories("*", SearchOption.AllDirectories).Length;
+            file_count = count_below(dir_info);
 
             SB_countText.Text = "Total files and folder count : ";
             SB_count.Visible = true;
@@ -145,6 +144,19 @@ namespace Attribute_Fixer {
                 SB_count.Text = i.ToString();
             }
             disable_all(false);
+        }
+        //count the files and folders below a folder
+        private int count_below(DirectoryInfo dir) {
+            // A subfolder that can't be read, such as one that only its owner may open, counts
+            // itself but none of its contents, so browsing a drive root or a profile still works.
+            try {
+                int count = dir.GetFiles("*.*").Length;
+                foreach (var sub in dir.GetDirectories("*"))
+                    count += 1 + count_below(sub);
+                return count;
+            } catch (UnauthorizedAccessException) {
+                return 0;
+            }
         }
         //about the application
         private void btn_abt_Click(object sender, EventArgs e) {
@@ -220,6 +232,9 @@ namespace Attribute_Fixer {
                 cmd.StartInfo.Arguments = param + path + " /S /D";
                 cmd.Start();
                 
+                // attrib reports each item it leaves alone: both outputs are read, or a full
+                // pipe would stop attrib and the wait below would never end.
+                cmd.BeginOutputReadLine();
                 //simply a fake progress to show some activity
                 progressB_Progress.Visible = true;
                 // The bar range follows the latest folder count, so Browse must run before Apply
@@ -235,7 +250,8 @@ namespace Attribute_Fixer {
                     progressB_Progress.Refresh();
                 }
                 // Blocks the UI thread until attrib ends. The success dialog appears only for exit
-                // code 0; any other code shows nothing.
+                // code 0; any other code shows attrib's error output.
+                String error = cmd.StandardError.ReadToEnd();
                 cmd.WaitForExit();
                 if (cmd.ExitCode == 0) {
                     var Box_title = "Success";
@@ -247,9 +263,11 @@ namespace Attribute_Fixer {
                         if (progressB_Progress.Value == file_count) {
                             progressB_Progress.Value = 0;
                         }
-                        Process.Start("explorer.exe", path_loc);//open folder in windows explorer
+                        Process.Start("explorer.exe", path_loc)?.Dispose();//open folder in windows explorer
                     }
-                }
+                } else
+                    MessageBox.Show("Attributes were not tweaked.\n" + error, "Attribute Tweaker", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cmd.Dispose();
             } else
                 MessageBox.Show("Choose directory for tweaking.", "Attribute Tweaker", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }

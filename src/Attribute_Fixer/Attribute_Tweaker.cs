@@ -80,7 +80,7 @@ namespace Attribute_Fixer {
             FolderBrowseDialog.ShowNewFolderButton = false;
             if (FolderBrowseDialog.ShowDialog() != DialogResult.Cancel) {
                 path = FolderBrowseDialog.SelectedPath;
-                tb_location.Text = path.ToString();
+                tb_location.Text = path;
                 SB_countText.Visible = true;
                 // Locks the attribute and action controls while counting so Apply cannot run with
                 // a stale count. They unlock again at the end of this method.
@@ -91,7 +91,7 @@ namespace Attribute_Fixer {
             if (tb_location.TextLength == 0)
                 return;
             int i;
-            var dir_info = new DirectoryInfo(tb_location.Text.ToString());
+            var dir_info = new DirectoryInfo(tb_location.Text);
             // Counts every file and every subfolder below the selected folder, not the folder
             // itself. For example, 10 files and 3 subfolders give 13. This count sets the progress
             // maximum.
@@ -159,14 +159,12 @@ namespace Attribute_Fixer {
         }
         //apply the required attribute
         private void btn_Fix_Click(object sender, EventArgs e) {
-            // Starts from the last dialog path, then takes the text box value instead.
-            String path_loc = path;
             // Used as the explorer argument once attrib succeeds.
-            path_loc = "\"" + tb_location.Text.ToString() + "\"";
+            String path_loc = "\"" + tb_location.Text + "\"";
             // Wraps the folder in quotes with a wildcard for attrib, so "C:\Data" becomes
             // "C:\Data\*.*" with the quotes included. This overwrites the dialog path stored in
             // the field, so the next Apply rebuilds it from the text box.
-            path = "\"" + tb_location.Text.ToString() + "\\*.*\"";
+            path = "\"" + tb_location.Text + "\\*.*\"";
             Boolean check = check_checkbox_status();
 
             if (tb_location.TextLength != 0)//if there is some text in text field
@@ -215,9 +213,7 @@ namespace Attribute_Fixer {
                 String error = cmd.StandardError.ReadToEnd();
                 cmd.WaitForExit();
                 if (cmd.ExitCode == 0) {
-                    var Box_title = "Success";
-
-                    DialogResult dr = MessageBox.Show("Attributes tweaked sucessfully. Click 'OK' to open directory.", Box_title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DialogResult dr = MessageBox.Show("Attributes tweaked sucessfully. Click 'OK' to open directory.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (dr == DialogResult.OK) {
                         // Empties the bar only when it reached the counted total, so it starts
                         // from zero on the next run.
